@@ -1,0 +1,85 @@
+using UnityEngine;
+
+public class Door0 : MonoBehaviour
+{
+    public Animator _anim;
+    public AudioSource _as;
+
+    [HideInInspector] public bool elevator;
+
+    public bool notInteractible;
+    /// <summary>
+    /// True means closed, because the Open parameter is always set to its negation.
+    /// </summary>
+    bool state;
+
+    void Start()
+    {
+        state = true;
+    }
+
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.tag == "Player" && !notInteractible)
+        {
+            // The player object must carry a DoorController, and this door becomes its target.
+            other.GetComponent<DoorController>().DoorTrigger(this);
+        }
+    }
+
+    void OnTriggerExit(Collider other)
+    {
+        if (other.tag == "Player")
+        {
+            other.GetComponent<DoorController>().DoorTrigger(null);
+        }
+    }
+
+    public void InteractDoor()
+    {
+        // Requests are ignored while the door sound plays, so the clip length acts as the
+        // cooldown.
+        if (!_as.isPlaying)
+        {
+            _as.Play();
+
+            state = !state;
+            _anim.SetBool("Open", !state);
+            _anim.SetBool("Close", state);
+        }
+    }
+
+    public void CloseDoor()
+    {
+        if (!_as.isPlaying)
+        {
+            // The sound plays and both parameters are rewritten even if the door is already
+            // closed.
+            _as.Play();
+
+            if (!state)
+            {
+                state = true;
+            }
+
+            _anim.SetBool("Open", !state);
+            _anim.SetBool("Close", state);
+        }
+    }
+
+    public void OpenDoor()
+    {
+        if (!_as.isPlaying)
+        {
+            _as.Play();
+
+            if (state)
+            {
+                state = false;
+            }
+
+            _anim.SetBool("Open", !state);
+            _anim.SetBool("Close", state);
+        }
+    }
+}
