@@ -53,7 +53,6 @@ foreach (var (trigger, target) in scene.appear)
     Pass(Enter, trigger, scene.player, () => $"object active {target.activeSelf}");
     Pass(Exit, trigger, scene.player, () => $"object active {target.activeSelf}");
 }
-door0._as.Stop();
 Pass(Enter, scene.npcTrigger, scene.npc, Door0State);
 door0._as.Stop();
 Pass(Exit, scene.npcTrigger, scene.npc, Door0State);
