@@ -60,9 +60,12 @@ public class Doors : MonoBehaviour
 
     private void OnTriggerExit(Collider col)
     {
-        inTrigger = false;
+        if (col.gameObject.tag == "Player")
+        {
+            inTrigger = false;
 
-        DoorButton.SetActive(false);
+            DoorButton.SetActive(false);
+        }
     }
 
     void DoorControl(string direction)
