@@ -4,22 +4,22 @@ using UnityEngine;
 public class DoorController : MonoBehaviour
 {
     public GameObject doorButton;
-    Door0 closeDoor;
+    Door0 nearbyDoor;
 
     /// <summary>
     /// A door sets the target and shows the button, and null clears both. The last door entered
     /// wins.
     /// </summary>
-    public void DoorTrigger(Door0 _closeDoor)
+    public void DoorTrigger(Door0 door)
     {
-        if (_closeDoor != null)
+        if (door != null)
         {
-            closeDoor = _closeDoor;
+            nearbyDoor = door;
             doorButton.SetActive(true);
         }
         else
         {
-            closeDoor = null;
+            nearbyDoor = null;
             doorButton.SetActive(false);
         }
     }
@@ -29,15 +29,15 @@ public class DoorController : MonoBehaviour
     /// </summary>
     public void InteractWithDoor()
     {
-        if (closeDoor != null)
+        if (nearbyDoor != null)
         {
-            closeDoor.InteractDoor();
+            nearbyDoor.InteractDoor();
         }
     }
 
     void Update()
     {
-        if (closeDoor != null && CF2Input.GetKeyDown(KeyCode.E))
+        if (nearbyDoor != null && CF2Input.GetKeyDown(KeyCode.E))
         {
             InteractWithDoor();
         }
