@@ -8,14 +8,11 @@ public class Door0 : MonoBehaviour
     [HideInInspector] public bool elevator;
 
     public bool notInteractible;
-    /// <summary>
-    /// True means closed, because the Open parameter is always set to its negation.
-    /// </summary>
-    bool state;
+    bool closed;
 
     void Start()
     {
-        state = true;
+        closed = true;
     }
 
     void OnTriggerEnter(Collider other)
@@ -43,9 +40,9 @@ public class Door0 : MonoBehaviour
         {
             _as.Play();
 
-            state = !state;
-            _anim.SetBool("Open", !state);
-            _anim.SetBool("Close", state);
+            closed = !closed;
+            _anim.SetBool("Open", !closed);
+            _anim.SetBool("Close", closed);
         }
     }
 
@@ -57,13 +54,13 @@ public class Door0 : MonoBehaviour
             // closed.
             _as.Play();
 
-            if (!state)
+            if (!closed)
             {
-                state = true;
+                closed = true;
             }
 
-            _anim.SetBool("Open", !state);
-            _anim.SetBool("Close", state);
+            _anim.SetBool("Open", !closed);
+            _anim.SetBool("Close", closed);
         }
     }
 
@@ -73,13 +70,13 @@ public class Door0 : MonoBehaviour
         {
             _as.Play();
 
-            if (state)
+            if (closed)
             {
-                state = false;
+                closed = false;
             }
 
-            _anim.SetBool("Open", !state);
-            _anim.SetBool("Close", state);
+            _anim.SetBool("Open", !closed);
+            _anim.SetBool("Close", closed);
         }
     }
 }
